@@ -1,0 +1,348 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Game-over display: it adds this race's rings into the saved cash once, then shows the ring count
+/// as three digit columns.
+/// </summary>
+[Serializable]
+public class score_gameOver : MonoBehaviour
+{
+    public GameObject c0;
+
+    public GameObject c1;
+
+    public GameObject c2;
+
+    public GameObject c3;
+
+    public GameObject c4;
+
+    public GameObject c5;
+
+    public GameObject c6;
+
+    public GameObject c7;
+
+    public GameObject c8;
+
+    public GameObject c9;
+
+    public GameObject d0;
+
+    public GameObject d1;
+
+    public GameObject d2;
+
+    public GameObject d3;
+
+    public GameObject d4;
+
+    public GameObject d5;
+
+    public GameObject d6;
+
+    public GameObject d7;
+
+    public GameObject d8;
+
+    public GameObject d9;
+
+    public GameObject u0;
+
+    public GameObject u1;
+
+    public GameObject u2;
+
+    public GameObject u3;
+
+    public GameObject u4;
+
+    public GameObject u5;
+
+    public GameObject u6;
+
+    public GameObject u7;
+
+    public GameObject u8;
+
+    public GameObject u9;
+
+    public int cash;
+
+    public int record;
+
+    public int resultado;
+
+    public int unidade;
+
+    public int provisorio;
+
+    /// <summary>
+    /// Runs once per scene load, so rings are added to cash once each time this screen opens. The
+    /// "rings" key is not cleared here. It is only reset when scoreHud starts.
+    /// </summary>
+    public virtual void Start()
+    {
+        var _this = this;
+        cash = PlayerPrefs.GetInt("cash");
+        cash += PlayerPrefs.GetInt("rings");
+        PlayerPrefs.SetInt("cash", cash);
+        // Digits are hidden only here, not on every frame as in scoreTotal.
+        _this.c0.transform.renderer.enabled = false;
+        _this.c1.transform.renderer.enabled = false;
+        _this.c2.transform.renderer.enabled = false;
+        _this.c3.transform.renderer.enabled = false;
+        _this.c4.transform.renderer.enabled = false;
+        _this.c5.transform.renderer.enabled = false;
+        _this.c6.transform.renderer.enabled = false;
+        _this.c7.transform.renderer.enabled = false;
+        _this.c8.transform.renderer.enabled = false;
+        _this.c9.transform.renderer.enabled = false;
+        _this.d0.transform.renderer.enabled = false;
+        _this.d1.transform.renderer.enabled = false;
+        _this.d2.transform.renderer.enabled = false;
+        _this.d3.transform.renderer.enabled = false;
+        _this.d4.transform.renderer.enabled = false;
+        _this.d5.transform.renderer.enabled = false;
+        _this.d6.transform.renderer.enabled = false;
+        _this.d7.transform.renderer.enabled = false;
+        _this.d8.transform.renderer.enabled = false;
+        _this.d9.transform.renderer.enabled = false;
+        _this.u0.transform.renderer.enabled = false;
+        _this.u1.transform.renderer.enabled = false;
+        _this.u2.transform.renderer.enabled = false;
+        _this.u3.transform.renderer.enabled = false;
+        _this.u4.transform.renderer.enabled = false;
+        _this.u5.transform.renderer.enabled = false;
+        _this.u6.transform.renderer.enabled = false;
+        _this.u7.transform.renderer.enabled = false;
+        _this.u8.transform.renderer.enabled = false;
+        _this.u9.transform.renderer.enabled = false;
+    }
+
+    /// <summary>
+    /// Nothing hides the digits before each pass. Each branch hides only the digit one below it, so
+    /// a column stays correct only while the value rises one digit at a time. Example: 128 shows
+    /// c1, d2 and u8. Values outside 0 to 999 leave the columns unchanged.
+    /// </summary>
+    public virtual void FixedUpdate()
+    {
+        var _this = this;
+        resultado = PlayerPrefs.GetInt("rings");
+        if ((resultado >= 0) && (resultado <= 99))
+        {
+            _this.c9.transform.renderer.enabled = false;
+            _this.c0.transform.renderer.enabled = true;
+            dezenas(resultado);
+        }
+        if ((resultado >= 100) && (resultado <= 199))
+        {
+            _this.c0.transform.renderer.enabled = false;
+            _this.c1.transform.renderer.enabled = true;
+            provisorio = resultado - 100;
+            dezenas(provisorio);
+        }
+        if ((resultado >= 200) && (resultado <= 299))
+        {
+            _this.c1.transform.renderer.enabled = false;
+            _this.c2.transform.renderer.enabled = true;
+            provisorio = resultado - 200;
+            dezenas(provisorio);
+        }
+        if ((resultado >= 300) && (resultado <= 399))
+        {
+            _this.c2.transform.renderer.enabled = false;
+            _this.c3.transform.renderer.enabled = true;
+            // Reduced in place. For example, 347 becomes 47. The lower ranges were tested earlier,
+            // so the reduced value matches no later branch.
+            resultado -= 300;
+            dezenas(resultado);
+        }
+        if ((resultado >= 400) && (resultado <= 499))
+        {
+            _this.c3.transform.renderer.enabled = false;
+            _this.c4.transform.renderer.enabled = true;
+            resultado -= 400;
+            dezenas(resultado);
+        }
+        if ((resultado >= 500) && (resultado <= 599))
+        {
+            _this.c4.transform.renderer.enabled = false;
+            _this.c5.transform.renderer.enabled = true;
+            resultado -= 500;
+            dezenas(resultado);
+        }
+        if ((resultado >= 600) && (resultado <= 699))
+        {
+            _this.c5.transform.renderer.enabled = false;
+            _this.c6.transform.renderer.enabled = true;
+            resultado -= 600;
+            dezenas(resultado);
+        }
+        if ((resultado >= 700) && (resultado <= 799))
+        {
+            _this.c6.transform.renderer.enabled = false;
+            _this.c7.transform.renderer.enabled = true;
+            resultado -= 700;
+            dezenas(resultado);
+        }
+        if ((resultado >= 800) && (resultado <= 899))
+        {
+            _this.c7.transform.renderer.enabled = false;
+            _this.c8.transform.renderer.enabled = true;
+            resultado -= 800;
+            dezenas(resultado);
+        }
+        if ((resultado >= 900) && (resultado <= 999))
+        {
+            _this.c8.transform.renderer.enabled = false;
+            _this.c9.transform.renderer.enabled = true;
+            resultado -= 900;
+            dezenas(resultado);
+        }
+    }
+
+    /// <summary>
+    /// Expects 0 to 99. It enables the tens digit, hides only d(n-1), then hands the remainder (0
+    /// to 9) to unidades.
+    /// </summary>
+    public virtual void dezenas(int dezena)
+    {
+        var _this = this;
+        if ((dezena >= 0) && (dezena <= 9))
+        {
+            _this.d9.transform.renderer.enabled = false;
+            _this.d0.transform.renderer.enabled = true;
+            unidade = dezena;
+            unidades(unidade);
+        }
+        if ((dezena >= 10) && (dezena <= 19))
+        {
+            _this.d0.transform.renderer.enabled = false;
+            _this.d1.transform.renderer.enabled = true;
+            unidade = dezena - 10;
+            unidades(unidade);
+        }
+        if ((dezena >= 20) && (dezena <= 29))
+        {
+            _this.d1.transform.renderer.enabled = false;
+            _this.d2.transform.renderer.enabled = true;
+            unidade = dezena - 20;
+            unidades(unidade);
+        }
+        if ((dezena >= 30) && (dezena <= 39))
+        {
+            _this.d2.transform.renderer.enabled = false;
+            _this.d3.transform.renderer.enabled = true;
+            unidade = dezena - 30;
+            unidades(unidade);
+        }
+        if ((dezena >= 40) && (dezena <= 49))
+        {
+            _this.d3.transform.renderer.enabled = false;
+            _this.d4.transform.renderer.enabled = true;
+            unidade = dezena - 40;
+            unidades(unidade);
+        }
+        if ((dezena >= 50) && (dezena <= 59))
+        {
+            _this.d4.transform.renderer.enabled = false;
+            _this.d5.transform.renderer.enabled = true;
+            unidade = dezena - 50;
+            unidades(unidade);
+        }
+        if ((dezena >= 60) && (dezena <= 69))
+        {
+            _this.d5.transform.renderer.enabled = false;
+            _this.d6.transform.renderer.enabled = true;
+            unidade = dezena - 60;
+            unidades(unidade);
+        }
+        if ((dezena >= 70) && (dezena <= 79))
+        {
+            _this.d6.transform.renderer.enabled = false;
+            _this.d7.transform.renderer.enabled = true;
+            unidade = dezena - 70;
+            unidades(unidade);
+        }
+        if ((dezena >= 80) && (dezena <= 89))
+        {
+            _this.d7.transform.renderer.enabled = false;
+            _this.d8.transform.renderer.enabled = true;
+            unidade = dezena - 80;
+            unidades(unidade);
+        }
+        if ((dezena >= 90) && (dezena <= 99))
+        {
+            _this.d8.transform.renderer.enabled = false;
+            _this.d9.transform.renderer.enabled = true;
+            unidade = dezena - 90;
+            unidades(unidade);
+        }
+    }
+
+    /// <summary>
+    /// Enables u(n) and hides only u(n-1), wrapping from u9 to u0. Any other earlier digit stays
+    /// visible.
+    /// </summary>
+    public virtual void unidades(int unidad)
+    {
+        var _this = this;
+        if (unidad == 0)
+        {
+            _this.u9.transform.renderer.enabled = false;
+            _this.u0.transform.renderer.enabled = true;
+        }
+        if (unidad == 1)
+        {
+            _this.u0.transform.renderer.enabled = false;
+            _this.u1.transform.renderer.enabled = true;
+        }
+        if (unidad == 2)
+        {
+            _this.u1.transform.renderer.enabled = false;
+            _this.u2.transform.renderer.enabled = true;
+        }
+        if (unidad == 3)
+        {
+            _this.u2.transform.renderer.enabled = false;
+            _this.u3.transform.renderer.enabled = true;
+        }
+        if (unidad == 4)
+        {
+            _this.u3.transform.renderer.enabled = false;
+            _this.u4.transform.renderer.enabled = true;
+        }
+        if (unidad == 5)
+        {
+            _this.u4.transform.renderer.enabled = false;
+            _this.u5.transform.renderer.enabled = true;
+        }
+        if (unidad == 6)
+        {
+            _this.u5.transform.renderer.enabled = false;
+            _this.u6.transform.renderer.enabled = true;
+        }
+        if (unidad == 7)
+        {
+            _this.u6.transform.renderer.enabled = false;
+            _this.u7.transform.renderer.enabled = true;
+        }
+        if (unidad == 8)
+        {
+            _this.u7.transform.renderer.enabled = false;
+            _this.u8.transform.renderer.enabled = true;
+        }
+        if (unidad == 9)
+        {
+            _this.u8.transform.renderer.enabled = false;
+            _this.u9.transform.renderer.enabled = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
