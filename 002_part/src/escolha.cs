@@ -388,6 +388,7 @@ public class escolha : MonoBehaviour
 					PlayerPrefs.SetString("view", "longe");
 					audio.PlayOneShot(selectlado);
 					loading.SetActive(true);
+					PlayerPrefs.SetString("faseJogada", "fase3_longe");
 					carregarFase("fase3_longe");
 					
 				}

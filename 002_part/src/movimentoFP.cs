@@ -70,7 +70,7 @@ public class movimentoFP : MonoBehaviour {
 		}
 	}
 	
-	public virtual void OntriggerEnter ( Collider other  ) {
+	public virtual void OnTriggerEnter ( Collider other  ) {
 	
 		if( other.tag == "obs" )
 		{

@@ -47,7 +47,7 @@ namespace Velnotia.Admob {
 
 		#region Rewarded Video callback handlers
 
-		public void OnRewardedVideolLoaded () {
+		public void OnRewardedVideoLoaded () {
 			Debug.Log("Rewarded Video loaded");
 		}
 

@@ -3,7 +3,6 @@ using UnityEngine;
 using Velnotia.Admob;
 using GoogleMobileAds.Api;
 
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Velnotia.Admob

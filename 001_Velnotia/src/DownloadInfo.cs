@@ -1,0 +1,4 @@
+public class DownloadInfo
+{
+    public float CurrentPercentage { get; set; }
+}

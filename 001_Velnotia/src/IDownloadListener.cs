@@ -1,0 +1,6 @@
+public interface IDownloadListener
+{
+    void OnDownloadFinished(DownloadInfo downloadInfo);
+
+    void OnDownloadProgress(DownloadInfo downloadInfo);
+}
