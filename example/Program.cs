@@ -17,6 +17,7 @@ public static class Program
 		Cenas.Tocar("letB");
 		Cenas.Tocar("longe");
 		Cenas.Jogar(0.1f);
+		Console.WriteLine("The race camera follows " + GameObject.Find("Main Camera").GetComponent<camera>().carro.name);
 		GameObject.Find("acelerar").GetComponent<acelerarDesacelerar>().acelerar();
 		Cenas.Jogar(3f);
 		Console.WriteLine("Rank " + Cenas.Texto("Canvas/rank") + ", rings " + PlayerPrefs.GetInt("rings"));

@@ -10,6 +10,7 @@ public class FinishTests : Cena
 		string[] linhas = Linhas();
 		Assert.Contains("The garage shows $ 0", linhas);
 		Assert.Contains("Cash after trying to buy bike 2: 0", linhas);
+		Assert.Contains("The race camera follows jogador(Clone)", linhas);
 		Assert.Contains("Rank 99/100, rings 1", linhas);
 		Assert.Contains("The results show 99* and $ 100; cash is 100", linhas);
 		Assert.Equal("The garage shows $ 100", linhas.Last());

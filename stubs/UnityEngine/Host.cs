@@ -115,7 +115,7 @@ namespace UnityEngine
             if (!messages.TryGetValue(key, out var method))
                 messages[key] = method = b.GetType()
                     .GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                    .FirstOrDefault(m => m.Name == name && m.DeclaringType != typeof(Object) && m.GetParameters().Length <= 1);
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length <= 1);
             if (method == null)
                 return false;
             try
