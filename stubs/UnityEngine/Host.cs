@@ -51,7 +51,7 @@ namespace UnityEngine
         {
             frame++;
             foreach (var b in Behaviours())
-                if (!b.started && Active(b))
+                if (!b.started && b.gameObject.activeInHierarchy)
                 {
                     b.started = true;
                     Call(b, "Start", null);
@@ -60,10 +60,10 @@ namespace UnityEngine
             Physics.Step();
             Send("Update");
             foreach (var c in coroutines.ToList())
-                if (!Active(c.owner) || (c.ranAt < frame && now + 1e-4 >= c.resumeAt && (c.download == null || c.download.Tick()) && !Run(c)))
+                if (!c.owner.gameObject.activeInHierarchy || (c.ranAt < frame && now + 1e-4 >= c.resumeAt && (c.download == null || c.download.Tick()) && !Run(c)))
                     coroutines.Remove(c);
             foreach (var i in invokes.ToList())
-                if (!Active(i.owner))
+                if (!i.owner.gameObject.activeInHierarchy)
                     invokes.Remove(i);
                 else if (now + 1e-4 >= i.next)
                 {
@@ -83,9 +83,7 @@ namespace UnityEngine
             scene.Remove(go);
         }
 
-        static bool Active(MonoBehaviour b) => b.gameObject.inScene && b.gameObject.activeInHierarchy;
-
-        static bool Live(MonoBehaviour b) => b.started && Active(b);
+        static bool Live(MonoBehaviour b) => b.started && b.gameObject.activeInHierarchy;
 
         static List<MonoBehaviour> Behaviours() =>
             scene.ToList().SelectMany(go => go.components.OfType<MonoBehaviour>()).Where(b => b.awoken).ToList();
@@ -99,7 +97,7 @@ namespace UnityEngine
 
         internal static void Awaken(GameObject go)
         {
-            if (!go.inScene || !go.activeInHierarchy)
+            if (!go.activeInHierarchy)
                 return;
             foreach (var b in go.components.OfType<MonoBehaviour>().ToList())
                 if (!b.awoken)

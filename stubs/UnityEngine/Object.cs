@@ -51,7 +51,7 @@ namespace UnityEngine
         public Animation animation => GetComponent<Animation>();
 
         internal bool activeInHierarchy =>
-            activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+            inScene && activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {

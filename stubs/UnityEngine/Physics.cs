@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
-        internal bool Live => gameObject.inScene && gameObject.activeInHierarchy;
-
         internal bool Overlaps(Collider other)
         {
             for (int i = 0; i < 3; i++)
@@ -69,7 +67,7 @@ namespace UnityEngine
             return hit.c != null;
         }
 
-        static List<Collider> Colliders() => Host.scene.SelectMany(go => go.components.OfType<Collider>()).Where(c => c.Live).ToList();
+        static List<Collider> Colliders() => Host.scene.SelectMany(go => go.components.OfType<Collider>()).Where(c => c.gameObject.activeInHierarchy).ToList();
 
         internal static void Step()
         {
@@ -91,7 +89,7 @@ namespace UnityEngine
 
         static void Enter(Collider self, Collider other)
         {
-            if (self.Live && other.Live)
+            if (self.gameObject.activeInHierarchy && other.gameObject.activeInHierarchy)
                 foreach (var b in self.gameObject.components.OfType<MonoBehaviour>().Where(b => b.started).ToList())
                     Host.Call(b, "OnTriggerEnter", other);
         }
