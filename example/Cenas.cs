@@ -164,7 +164,7 @@ public static class Cenas
 			anel.AddComponent<Renderer>();
 			anel.AddComponent<AudioSource>();
 			anel.AddComponent<ring>().colect = Som("colect");
-			GameObject obstaculo = Objeto("obstaculo", 0, 0, 70);
+			GameObject obstaculo = Objeto("obstaculo", 0, 0, 200);
 			obstaculo.AddComponent<Collider>();
 			obstaculo.AddComponent<AudioSource>();
 			obstaculo.AddComponent<colisao>().colisaoAudio = Som("colisao");

@@ -19,7 +19,7 @@ public static class Program
 		Cenas.Jogar(0.1f);
 		Console.WriteLine("The race camera follows " + GameObject.Find("Main Camera").GetComponent<camera>().carro.name);
 		GameObject.Find("acelerar").GetComponent<acelerarDesacelerar>().acelerar();
-		Cenas.Jogar(3f);
+		Cenas.Jogar(12f);
 		Console.WriteLine("Rank " + Cenas.Texto("Canvas/rank") + ", rings " + PlayerPrefs.GetInt("rings"));
 		Cenas.Jogar(3.1f);
 		Console.WriteLine("The results show " + Cenas.Texto("rank") + " and " + Cenas.Texto("score") + "; cash is " + PlayerPrefs.GetInt("cash"));

@@ -71,7 +71,7 @@ public class RaceTests : Cena
 		botoes.acelerar();
 		Cenas.Jogar(1);
 		Assert.True(movimento.acelerando.activeSelf);
-		Assert.InRange(movimento.deslocamento, 0.6f, 0.7f);
+		Assert.InRange(movimento.deslocamento, 0.13f, 0.15f);
 		botoes.desacelerar();
 		Cenas.Jogar(1);
 		Assert.False(movimento.acelerando.activeSelf);
@@ -111,12 +111,14 @@ public class RaceTests : Cena
 		botoes.acelerar();
 		Cenas.Jogar(0.2f);
 		Assert.True(movimento.acelerando.activeSelf);
+		Assert.InRange(movimento.deslocamento, 0.13f, 0.15f);
 		Assert.Empty(moto.animation.played);
 		Cenas.Jogar(1);
 		Assert.Equal(new[] { "crash" }, moto.animation.played);
 		botoes.desacelerar();
-		Host.Frames(1);
+		Host.Frames(5);
 		Assert.True(moto.audio.isPlaying && !movimento.acelerando.activeSelf);
+		Assert.Single(moto.audio.played);
 	}
 
 	[Fact]
@@ -127,7 +129,7 @@ public class RaceTests : Cena
 		Host.Frames(10);
 		Assert.Equal(9, rival.transform.position.z, 3);
 		Achar("acelerar").GetComponent<acelerarDesacelerar>().acelerar();
-		for (int quadro = 0; quadro < 200 && Cenas.Texto("Canvas/rank") != "99/100"; quadro++)
+		for (int quadro = 0; quadro < 600 && Cenas.Texto("Canvas/rank") != "99/100"; quadro++)
 			Host.Frames(1);
 		Assert.Equal("99/100", Cenas.Texto("Canvas/rank"));
 		Assert.Equal(99, PlayerPrefs.GetInt("posicao_jogador"));
@@ -192,8 +194,17 @@ public class RaceTests : Cena
 	public void OtherClocksShowTheirCountdown () {
 		timerHud timer = Cenas.Objeto("timerHud").AddComponent<timerHud>();
 		timer.textTempo = Cenas.Objeto("textTempo").AddComponent<Text>();
+		timer.timesup = Cenas.Inativo("timesup");
+		timer.gameObject.AddComponent<AudioSource>();
+		timer.gameOver = Cenas.Som("gameOver");
 		Cenas.Jogar(2.02f);
 		Assert.Equal("68", timer.textTempo.text);
+		PlayerPrefs.SetInt("tempo_corrida", 1);
+		Cenas.Jogar(3);
+		Assert.Equal("0", timer.textTempo.text);
+		Assert.Equal("true", PlayerPrefs.GetString("bateu"));
+		Assert.True(timer.timesup.activeSelf);
+		Assert.Equal(new[] { "gameOver" }, Tocados(timer.gameObject));
 		Application.LoadLevel("");
 		Cenas.Objeto("cronometro").AddComponent<cronometro>();
 		Cenas.Jogar(1.02f);

@@ -8,6 +8,7 @@ public class movimentar_oponente : MonoBehaviour {
 	public Text rankText;
 	public int indicePos;
 	public AudioClip ultrapassou;
+	public bool passou;
 	
 	public virtual void Start () {
 		// Needs a Text at Canvas/rank. Without that object, rank is null and GetComponent throws.
@@ -23,12 +24,13 @@ public class movimentar_oponente : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Each pass lowers the player's place by one, for example 100 to 99. Destruction waits 1 s so
-	/// the sound on this object can finish. Another entry within that second counts again.
+	/// A pass lowers the player's place by one, for example 100 to 99. Destruction waits 1 s so
+	/// the sound on this object can finish; another entry within that second does not count.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter ( Collider other  ) {
-		if(  other.tag ==  "jogador"    )
+		if(  other.tag ==  "jogador" && !passou )
 		{
+			passou = true;
 			PlayerPrefs.SetInt( "posicao_jogador", PlayerPrefs.GetInt( "posicao_jogador" ) - 1);
 			rankText.text = PlayerPrefs.GetInt("posicao_jogador").ToString() + "/100"  ;
 			audio.PlayOneShot(ultrapassou);

@@ -44,28 +44,33 @@ public class movimentoFP : MonoBehaviour {
 			this.rigidbody.AddForce(movimento * speed);
 			// Expected values are "true", "false" and "freiar". Any other value leaves the speed
 			// unchanged.
+			bool mudou = acelerarBool != PlayerPrefs.GetString("acelerando");
+			if(mudou)
+				StopAllCoroutines();
 			acelerarBool = PlayerPrefs.GetString("acelerando");
 			
-			// A new coroutine starts on every physics step while the state holds, so several run
-			// at once and speed changes faster than one loop's rate.
 			if(acelerarBool == "true")
 			{
 				audio.Stop();
 				acelerando.gameObject.SetActive(true);
-				StartCoroutine(acelerar ());
+				if(mudou)
+					StartCoroutine(acelerar ());
 				
 			}
 			if(acelerarBool == "false")
 			{
 				acelerando.gameObject.SetActive(false);
-				audio.Play();
-				StartCoroutine(desacelerar());
+				if(!audio.isPlaying)
+					audio.Play();
+				if(mudou)
+					StartCoroutine(desacelerar());
 			}
 			if(acelerarBool == "freiar")
 			{
 				audio.Stop();
 				acelerando.gameObject.SetActive(false);
-				StartCoroutine(freiar());
+				if(mudou)
+					StartCoroutine(freiar());
 			}
 		}
 	}

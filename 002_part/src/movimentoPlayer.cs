@@ -31,6 +31,9 @@ public class movimentoPlayer : MonoBehaviour {
 	public virtual void FixedUpdate () {
 		if( PlayerPrefs.GetString( "bateu" ) == "false" )
 		{
+			bool mudou = acelerarBool != PlayerPrefs.GetString("acelerando");
+			if(mudou)
+				StopAllCoroutines();
 			acelerarBool = PlayerPrefs.GetString("acelerando");
 			
 			// posAtual ends as the previous tilt plus the current tilt, so posAtual minus
@@ -62,16 +65,16 @@ public class movimentoPlayer : MonoBehaviour {
 			movimento = new Vector3(horizontal, 0, 0);
 				this.rigidbody.AddForce(movimento * speed);
 			
-			// A coroutine starts on every physics step while the state holds, so several stack and
-			// speed changes faster than one loop's rate.
 			if(acelerarBool == "true")
 			{
 				acelerando.gameObject.SetActive(true);
-				StartCoroutine(acelerar ());
+				if(mudou)
+					StartCoroutine(acelerar ());
 			}
 			if(acelerarBool == "false")
 			{
 			    acelerando.gameObject.SetActive(false);
+			    if(mudou)
 			    	StartCoroutine(desacelerar());
 			}
 			
@@ -79,7 +82,8 @@ public class movimentoPlayer : MonoBehaviour {
 			{
 				audio.Stop();
 				acelerando.gameObject.SetActive(false);
-			    StartCoroutine(freiar());
+			    if(mudou)
+			    	StartCoroutine(freiar());
 			}
 		}
 	}

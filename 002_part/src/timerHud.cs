@@ -21,10 +21,18 @@ public class timerHud : MonoBehaviour
 	}
 	
 	public virtual void tempo (){
-		// Keeps the seconds left in PlayerPrefs so other scripts can read "tempo_corrida"; nothing
-		// stops it at zero, so it goes negative.
+		// Keeps the seconds left in PlayerPrefs so other scripts can read "tempo_corrida"; at zero
+		// the race ends and the count stops.
 		PlayerPrefs.SetInt("tempo_corrida",(PlayerPrefs.GetInt("tempo_corrida")-1));
 		textTempo.text = PlayerPrefs.GetInt("tempo_corrida").ToString();
+		if(PlayerPrefs.GetInt("tempo_corrida") <= 0)
+		{
+			acabou = true;
+			PlayerPrefs.SetString("bateu", "true");
+			audio.PlayOneShot (gameOver);
+			timesup.gameObject.SetActive(true);
+			CancelInvoke("tempo");
+		}
 	}
 	
 	public virtual void Main(){}

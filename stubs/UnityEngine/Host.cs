@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> scene = new List<GameObject>();
         internal static readonly List<GameObject> toDestroy = new List<GameObject>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
-        static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         internal static long frame;
         internal static double now => frame * Time.deltaTime;

@@ -24,8 +24,7 @@ namespace UnityEngine
 
         public void Play()
         {
-            if (!isPlaying)
-                PlayOneShot(clip);
+            PlayOneShot(clip);
             isPlaying = true;
         }
 

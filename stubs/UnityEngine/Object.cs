@@ -137,8 +137,12 @@ namespace UnityEngine
 
         public void StartCoroutine(string methodName) => Host.Call(this, methodName, null);
 
+        public void StopAllCoroutines() => Host.coroutines.RemoveAll(c => c.owner == this);
+
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Host.invokes.Add(new Host.Invocation { owner = this, method = methodName, next = Host.now + time, rate = repeatRate });
+
+        public void CancelInvoke(string methodName) => Host.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
 
         public static void print(object message) => Debug.Log(message);
     }
