@@ -24,7 +24,7 @@ public class AppodealInterstitialAds : MonoBehaviour {
 		// false.
 		if (Appodeal.isLoaded (2) || Appodeal.isLoaded (1)) {
 			
-			bool Showed = Appodeal.show (3);
+			Appodeal.show (3);
 			mostrouAds = true;
 		}
 

@@ -20,7 +20,7 @@ public class adsMorreu : MonoBehaviour {
 
 		if (Appodeal.isLoaded (2) || Appodeal.isLoaded (1)) {
 			
-			bool Showed = Appodeal.show (3);
+			Appodeal.show (3);
 			mostrouAds = true;
 		}
 

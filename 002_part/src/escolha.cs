@@ -486,7 +486,7 @@ public class escolha : MonoBehaviour
 	public virtual IEnumerator selecionaProp()
 	{
 		Application.OpenURL("market://details?id=com.example.carracing");
-		yield return new WaitForSeconds(((float)(1)));
+		yield return new WaitForSeconds(1);
 	}
 
 	/// <summary>

@@ -10,12 +10,11 @@ public class ring : MonoBehaviour
     /// <summary>
     /// Plays the pickup sound, then makes the ring visible again after 2 s.
     /// </summary>
-    public virtual IEnumerator stuff()
+    public virtual IEnumerator reaparecer()
     {
-        var _this = this;
         audio.PlayOneShot(colect);
         yield return new WaitForSeconds(2);
-        _this.transform.renderer.enabled = true;
+        transform.renderer.enabled = true;
     }
 
     public AudioClip colect;
@@ -40,7 +39,7 @@ public class ring : MonoBehaviour
             ++rings;
             PlayerPrefs.SetInt("rings", rings);
             transform.renderer.enabled = false;
-            StartCoroutine(stuff());
+            StartCoroutine(reaparecer());
         }
     }
 

@@ -85,41 +85,40 @@ public class score_gameOver : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        var _this = this;
         cash = PlayerPrefs.GetInt("cash");
         cash += PlayerPrefs.GetInt("rings");
         PlayerPrefs.SetInt("cash", cash);
         // Digits are hidden only here, not on every frame as in scoreTotal.
-        _this.c0.transform.renderer.enabled = false;
-        _this.c1.transform.renderer.enabled = false;
-        _this.c2.transform.renderer.enabled = false;
-        _this.c3.transform.renderer.enabled = false;
-        _this.c4.transform.renderer.enabled = false;
-        _this.c5.transform.renderer.enabled = false;
-        _this.c6.transform.renderer.enabled = false;
-        _this.c7.transform.renderer.enabled = false;
-        _this.c8.transform.renderer.enabled = false;
-        _this.c9.transform.renderer.enabled = false;
-        _this.d0.transform.renderer.enabled = false;
-        _this.d1.transform.renderer.enabled = false;
-        _this.d2.transform.renderer.enabled = false;
-        _this.d3.transform.renderer.enabled = false;
-        _this.d4.transform.renderer.enabled = false;
-        _this.d5.transform.renderer.enabled = false;
-        _this.d6.transform.renderer.enabled = false;
-        _this.d7.transform.renderer.enabled = false;
-        _this.d8.transform.renderer.enabled = false;
-        _this.d9.transform.renderer.enabled = false;
-        _this.u0.transform.renderer.enabled = false;
-        _this.u1.transform.renderer.enabled = false;
-        _this.u2.transform.renderer.enabled = false;
-        _this.u3.transform.renderer.enabled = false;
-        _this.u4.transform.renderer.enabled = false;
-        _this.u5.transform.renderer.enabled = false;
-        _this.u6.transform.renderer.enabled = false;
-        _this.u7.transform.renderer.enabled = false;
-        _this.u8.transform.renderer.enabled = false;
-        _this.u9.transform.renderer.enabled = false;
+        c0.transform.renderer.enabled = false;
+        c1.transform.renderer.enabled = false;
+        c2.transform.renderer.enabled = false;
+        c3.transform.renderer.enabled = false;
+        c4.transform.renderer.enabled = false;
+        c5.transform.renderer.enabled = false;
+        c6.transform.renderer.enabled = false;
+        c7.transform.renderer.enabled = false;
+        c8.transform.renderer.enabled = false;
+        c9.transform.renderer.enabled = false;
+        d0.transform.renderer.enabled = false;
+        d1.transform.renderer.enabled = false;
+        d2.transform.renderer.enabled = false;
+        d3.transform.renderer.enabled = false;
+        d4.transform.renderer.enabled = false;
+        d5.transform.renderer.enabled = false;
+        d6.transform.renderer.enabled = false;
+        d7.transform.renderer.enabled = false;
+        d8.transform.renderer.enabled = false;
+        d9.transform.renderer.enabled = false;
+        u0.transform.renderer.enabled = false;
+        u1.transform.renderer.enabled = false;
+        u2.transform.renderer.enabled = false;
+        u3.transform.renderer.enabled = false;
+        u4.transform.renderer.enabled = false;
+        u5.transform.renderer.enabled = false;
+        u6.transform.renderer.enabled = false;
+        u7.transform.renderer.enabled = false;
+        u8.transform.renderer.enabled = false;
+        u9.transform.renderer.enabled = false;
     }
 
     /// <summary>
@@ -129,32 +128,31 @@ public class score_gameOver : MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate()
     {
-        var _this = this;
         resultado = PlayerPrefs.GetInt("rings");
         if ((resultado >= 0) && (resultado <= 99))
         {
-            _this.c9.transform.renderer.enabled = false;
-            _this.c0.transform.renderer.enabled = true;
+            c9.transform.renderer.enabled = false;
+            c0.transform.renderer.enabled = true;
             dezenas(resultado);
         }
         if ((resultado >= 100) && (resultado <= 199))
         {
-            _this.c0.transform.renderer.enabled = false;
-            _this.c1.transform.renderer.enabled = true;
+            c0.transform.renderer.enabled = false;
+            c1.transform.renderer.enabled = true;
             provisorio = resultado - 100;
             dezenas(provisorio);
         }
         if ((resultado >= 200) && (resultado <= 299))
         {
-            _this.c1.transform.renderer.enabled = false;
-            _this.c2.transform.renderer.enabled = true;
+            c1.transform.renderer.enabled = false;
+            c2.transform.renderer.enabled = true;
             provisorio = resultado - 200;
             dezenas(provisorio);
         }
         if ((resultado >= 300) && (resultado <= 399))
         {
-            _this.c2.transform.renderer.enabled = false;
-            _this.c3.transform.renderer.enabled = true;
+            c2.transform.renderer.enabled = false;
+            c3.transform.renderer.enabled = true;
             // Reduced in place. For example, 347 becomes 47. The lower ranges were tested earlier,
             // so the reduced value matches no later branch.
             resultado -= 300;
@@ -162,43 +160,43 @@ public class score_gameOver : MonoBehaviour
         }
         if ((resultado >= 400) && (resultado <= 499))
         {
-            _this.c3.transform.renderer.enabled = false;
-            _this.c4.transform.renderer.enabled = true;
+            c3.transform.renderer.enabled = false;
+            c4.transform.renderer.enabled = true;
             resultado -= 400;
             dezenas(resultado);
         }
         if ((resultado >= 500) && (resultado <= 599))
         {
-            _this.c4.transform.renderer.enabled = false;
-            _this.c5.transform.renderer.enabled = true;
+            c4.transform.renderer.enabled = false;
+            c5.transform.renderer.enabled = true;
             resultado -= 500;
             dezenas(resultado);
         }
         if ((resultado >= 600) && (resultado <= 699))
         {
-            _this.c5.transform.renderer.enabled = false;
-            _this.c6.transform.renderer.enabled = true;
+            c5.transform.renderer.enabled = false;
+            c6.transform.renderer.enabled = true;
             resultado -= 600;
             dezenas(resultado);
         }
         if ((resultado >= 700) && (resultado <= 799))
         {
-            _this.c6.transform.renderer.enabled = false;
-            _this.c7.transform.renderer.enabled = true;
+            c6.transform.renderer.enabled = false;
+            c7.transform.renderer.enabled = true;
             resultado -= 700;
             dezenas(resultado);
         }
         if ((resultado >= 800) && (resultado <= 899))
         {
-            _this.c7.transform.renderer.enabled = false;
-            _this.c8.transform.renderer.enabled = true;
+            c7.transform.renderer.enabled = false;
+            c8.transform.renderer.enabled = true;
             resultado -= 800;
             dezenas(resultado);
         }
         if ((resultado >= 900) && (resultado <= 999))
         {
-            _this.c8.transform.renderer.enabled = false;
-            _this.c9.transform.renderer.enabled = true;
+            c8.transform.renderer.enabled = false;
+            c9.transform.renderer.enabled = true;
             resultado -= 900;
             dezenas(resultado);
         }
@@ -210,74 +208,73 @@ public class score_gameOver : MonoBehaviour
     /// </summary>
     public virtual void dezenas(int dezena)
     {
-        var _this = this;
         if ((dezena >= 0) && (dezena <= 9))
         {
-            _this.d9.transform.renderer.enabled = false;
-            _this.d0.transform.renderer.enabled = true;
+            d9.transform.renderer.enabled = false;
+            d0.transform.renderer.enabled = true;
             unidade = dezena;
             unidades(unidade);
         }
         if ((dezena >= 10) && (dezena <= 19))
         {
-            _this.d0.transform.renderer.enabled = false;
-            _this.d1.transform.renderer.enabled = true;
+            d0.transform.renderer.enabled = false;
+            d1.transform.renderer.enabled = true;
             unidade = dezena - 10;
             unidades(unidade);
         }
         if ((dezena >= 20) && (dezena <= 29))
         {
-            _this.d1.transform.renderer.enabled = false;
-            _this.d2.transform.renderer.enabled = true;
+            d1.transform.renderer.enabled = false;
+            d2.transform.renderer.enabled = true;
             unidade = dezena - 20;
             unidades(unidade);
         }
         if ((dezena >= 30) && (dezena <= 39))
         {
-            _this.d2.transform.renderer.enabled = false;
-            _this.d3.transform.renderer.enabled = true;
+            d2.transform.renderer.enabled = false;
+            d3.transform.renderer.enabled = true;
             unidade = dezena - 30;
             unidades(unidade);
         }
         if ((dezena >= 40) && (dezena <= 49))
         {
-            _this.d3.transform.renderer.enabled = false;
-            _this.d4.transform.renderer.enabled = true;
+            d3.transform.renderer.enabled = false;
+            d4.transform.renderer.enabled = true;
             unidade = dezena - 40;
             unidades(unidade);
         }
         if ((dezena >= 50) && (dezena <= 59))
         {
-            _this.d4.transform.renderer.enabled = false;
-            _this.d5.transform.renderer.enabled = true;
+            d4.transform.renderer.enabled = false;
+            d5.transform.renderer.enabled = true;
             unidade = dezena - 50;
             unidades(unidade);
         }
         if ((dezena >= 60) && (dezena <= 69))
         {
-            _this.d5.transform.renderer.enabled = false;
-            _this.d6.transform.renderer.enabled = true;
+            d5.transform.renderer.enabled = false;
+            d6.transform.renderer.enabled = true;
             unidade = dezena - 60;
             unidades(unidade);
         }
         if ((dezena >= 70) && (dezena <= 79))
         {
-            _this.d6.transform.renderer.enabled = false;
-            _this.d7.transform.renderer.enabled = true;
+            d6.transform.renderer.enabled = false;
+            d7.transform.renderer.enabled = true;
             unidade = dezena - 70;
             unidades(unidade);
         }
         if ((dezena >= 80) && (dezena <= 89))
         {
-            _this.d7.transform.renderer.enabled = false;
-            _this.d8.transform.renderer.enabled = true;
+            d7.transform.renderer.enabled = false;
+            d8.transform.renderer.enabled = true;
             unidade = dezena - 80;
             unidades(unidade);
         }
         if ((dezena >= 90) && (dezena <= 99))
         {
-            _this.d8.transform.renderer.enabled = false;
-            _this.d9.transform.renderer.enabled = true;
+            d8.transform.renderer.enabled = false;
+            d9.transform.renderer.enabled = true;
             unidade = dezena - 90;
             unidades(unidade);
         }
@@ -289,56 +286,55 @@ public class score_gameOver : MonoBehaviour
     /// </summary>
     public virtual void unidades(int unidad)
     {
-        var _this = this;
         if (unidad == 0)
         {
-            _this.u9.transform.renderer.enabled = false;
-            _this.u0.transform.renderer.enabled = true;
+            u9.transform.renderer.enabled = false;
+            u0.transform.renderer.enabled = true;
         }
         if (unidad == 1)
         {
-            _this.u0.transform.renderer.enabled = false;
-            _this.u1.transform.renderer.enabled = true;
+            u0.transform.renderer.enabled = false;
+            u1.transform.renderer.enabled = true;
         }
         if (unidad == 2)
         {
-            _this.u1.transform.renderer.enabled = false;
-            _this.u2.transform.renderer.enabled = true;
+            u1.transform.renderer.enabled = false;
+            u2.transform.renderer.enabled = true;
         }
         if (unidad == 3)
         {
-            _this.u2.transform.renderer.enabled = false;
-            _this.u3.transform.renderer.enabled = true;
+            u2.transform.renderer.enabled = false;
+            u3.transform.renderer.enabled = true;
         }
         if (unidad == 4)
         {
-            _this.u3.transform.renderer.enabled = false;
-            _this.u4.transform.renderer.enabled = true;
+            u3.transform.renderer.enabled = false;
+            u4.transform.renderer.enabled = true;
         }
         if (unidad == 5)
         {
-            _this.u4.transform.renderer.enabled = false;
-            _this.u5.transform.renderer.enabled = true;
+            u4.transform.renderer.enabled = false;
+            u5.transform.renderer.enabled = true;
         }
         if (unidad == 6)
         {
-            _this.u5.transform.renderer.enabled = false;
-            _this.u6.transform.renderer.enabled = true;
+            u5.transform.renderer.enabled = false;
+            u6.transform.renderer.enabled = true;
         }
         if (unidad == 7)
         {
-            _this.u6.transform.renderer.enabled = false;
-            _this.u7.transform.renderer.enabled = true;
+            u6.transform.renderer.enabled = false;
+            u7.transform.renderer.enabled = true;
         }
         if (unidad == 8)
         {
-            _this.u7.transform.renderer.enabled = false;
-            _this.u8.transform.renderer.enabled = true;
+            u7.transform.renderer.enabled = false;
+            u8.transform.renderer.enabled = true;
         }
         if (unidad == 9)
         {
-            _this.u8.transform.renderer.enabled = false;
-            _this.u9.transform.renderer.enabled = true;
+            u8.transform.renderer.enabled = false;
+            u9.transform.renderer.enabled = true;
         }
     }
 
