@@ -22,7 +22,4 @@ public class fade : MonoBehaviour
 		GUI.depth = drawDepth;
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), fadeTexture);
 	}
-    public void Main()
-    {
-    }
 }

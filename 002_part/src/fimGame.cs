@@ -26,7 +26,4 @@ public class fimGame : MonoBehaviour
 			audio.PlayOneShot (fim);
 		}
 	}
-    public void Main()
-    {
-    }
 }

@@ -385,7 +385,4 @@ public class hudTempo : MonoBehaviour
 		c8.transform.renderer.enabled = false;
 		c9.transform.renderer.enabled = false;
 	}
-    public void Main()
-    {
-    }
 }

@@ -24,7 +24,4 @@ public class intro : MonoBehaviour
 		if(escolhaFase >= 101 && escolhaFase <= 150)
 			Application.LoadLevel ("menu3");
 	}
-    public void Main()
-    {
-    }
 }

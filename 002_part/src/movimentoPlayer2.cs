@@ -15,7 +15,4 @@ public class movimentoPlayer2 : MonoBehaviour {
 		movimentoZ = movimentoZ - 0.2f;
 		transform.position = new Vector3 (transform.position.x  , transform.position.y, movimentoZ);
 	}
-    public void Main()
-    {
-    }
 }

@@ -52,8 +52,4 @@ public class propagandaMenor2 : MonoBehaviour
     {
         Application.OpenURL("market://details?id=com.elrevel.racingcar.driving.simulator");
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -16,8 +16,4 @@ public class propagandaSwat : MonoBehaviour
     {
         Application.OpenURL("market://details?id=com.elrevel.swat.shooter");
     }
-
-    public virtual void Main()
-    {
-    }
 }

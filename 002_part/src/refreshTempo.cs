@@ -53,8 +53,4 @@ public class refreshTempo : MonoBehaviour
             StartCoroutine(piscarCheck());
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -42,8 +42,4 @@ public class ring : MonoBehaviour
             StartCoroutine(reaparecer());
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -17,8 +17,4 @@ public class rotate : MonoBehaviour
     {
         transform.Rotate(0, (-40 * Time.deltaTime), 0);
     }
-
-    public virtual void Main()
-    {
-    }
 }

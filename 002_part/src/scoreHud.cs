@@ -31,8 +31,4 @@ public class scoreHud : MonoBehaviour
     {
         qtd.text = PlayerPrefs.GetInt("rings").ToString();
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -364,8 +364,4 @@ public class scoreTotal : MonoBehaviour
             u9.transform.renderer.enabled = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

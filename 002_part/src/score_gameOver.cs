@@ -337,8 +337,4 @@ public class score_gameOver : MonoBehaviour
             u9.transform.renderer.enabled = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

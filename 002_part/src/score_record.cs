@@ -278,7 +278,4 @@ public class score_record : MonoBehaviour
 			u9.transform.renderer.enabled = true;
 		}
 	}
-
-	public virtual void Main(){}
-
 }

@@ -24,6 +24,4 @@ public class time : MonoBehaviour
 			
 		}
 	}
-	
-	public virtual void Main(){}
 }

@@ -34,6 +34,4 @@ public class timerHud : MonoBehaviour
 			CancelInvoke("tempo");
 		}
 	}
-	
-	public virtual void Main(){}
 }
