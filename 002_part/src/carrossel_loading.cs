@@ -9,8 +9,7 @@ public class carrossel_loading : MonoBehaviour
 	public GameObject imagem2;
 	public GameObject imagem3;
 	public virtual void Start (){
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on while loading.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		StartCoroutine(carrosel());
 	}
 	

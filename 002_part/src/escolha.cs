@@ -20,9 +20,7 @@ public class escolha : MonoBehaviour
 	public virtual void Start()
 	{
 		cash.text = "$ " + PlayerPrefs.GetInt("cash").ToString();
-		// -1 is SleepTimeout.NeverSleep, so the device screen stays on while the player is in the
-		// garage.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Only bike 1 is spawned here. Every other bike is created when the player steps to it
 		// with next/back.
 		moto1_i = ((GameObject)(Instantiate(moto1, posInst.transform.position, posInst.transform.rotation)));
@@ -600,103 +598,103 @@ public class escolha : MonoBehaviour
 		sceneLoader.SendMessage("CarregarFase", nome, SendMessageOptions.DontRequireReceiver);
 	}
 
-	public GameObject sceneLoader = default;
+	public GameObject sceneLoader;
 
 	/// <summary>
 	/// Read by the faseLonge, fasePerto and faseFP ranges: 0 to 50, 51 to 100 and 101 to 150.
 	/// </summary>
-	public int escolhaFase = default;
+	public int escolhaFase;
 
-	public string escolhaView = default;
+	public string escolhaView;
 
 	/// <summary>
 	/// Valid range is 1 to 6. Outside it, no button state branch and no next/back handler matches.
 	/// </summary>
-	public int posicao = default;
+	public int posicao;
 
-	public GameObject nextB = default;
+	public GameObject nextB;
 
-	public GameObject backB = default;
+	public GameObject backB;
 
-	public AudioClip selectlado = default;
+	public AudioClip selectlado;
 
-	public GameObject posInst = default;
+	public GameObject posInst;
 
-	public GameObject posInstHarley = default;
+	public GameObject posInstHarley;
 
-	public GameObject letB = default;
+	public GameObject letB;
 
-	public GameObject buyB = default;
+	public GameObject buyB;
 
-	public GameObject riscado = default;
+	public GameObject riscado;
 
-	public GameObject moto1 = default;
+	public GameObject moto1;
 
-	public GameObject moto2 = default;
+	public GameObject moto2;
 
-	public GameObject moto3 = default;
+	public GameObject moto3;
 
-	public GameObject moto4 = default;
+	public GameObject moto4;
 
-	public GameObject moto5 = default;
+	public GameObject moto5;
 
-	public GameObject moto6 = default;
+	public GameObject moto6;
 
-	public GameObject moto1_i = default;
+	public GameObject moto1_i;
 
-	public GameObject moto2_i = default;
+	public GameObject moto2_i;
 
-	public GameObject moto3_i = default;
+	public GameObject moto3_i;
 
-	public GameObject moto4_i = default;
+	public GameObject moto4_i;
 
-	public GameObject moto5_i = default;
+	public GameObject moto5_i;
 
-	public GameObject moto6_i = default;
+	public GameObject moto6_i;
 
-	public GameObject speed1 = default;
+	public GameObject speed1;
 
-	public GameObject speed2 = default;
+	public GameObject speed2;
 
-	public GameObject speed3 = default;
+	public GameObject speed3;
 
-	public GameObject speed4 = default;
+	public GameObject speed4;
 
-	public GameObject speed5 = default;
+	public GameObject speed5;
 
-	public GameObject speed6 = default;
+	public GameObject speed6;
 
-	public GameObject preco1 = default;
+	public GameObject preco1;
 
-	public GameObject preco2 = default;
+	public GameObject preco2;
 
-	public GameObject preco3 = default;
+	public GameObject preco3;
 
-	public GameObject preco4 = default;
+	public GameObject preco4;
 
-	public GameObject preco5 = default;
+	public GameObject preco5;
 
-	public GameObject preco6 = default;
+	public GameObject preco6;
 
-	public GameObject view = default;
+	public GameObject view;
 
-	public AudioClip brum = default;
+	public AudioClip brum;
 
-	public AudioClip dinheiro = default;
+	public AudioClip dinheiro;
 
-	public AudioClip error = default;
+	public AudioClip error;
 
-	public GameObject loading = default;
+	public GameObject loading;
 
-	public int cash2 = default;
+	public int cash2;
 
-	public GameObject loadingCanvas = default;
+	public GameObject loadingCanvas;
 
-	public Text cash = default;
+	public Text cash;
 
-	public GameObject visaoLonge = default;
+	public GameObject visaoLonge;
 
-	public GameObject visaoPerto = default;
+	public GameObject visaoPerto;
 
-	public GameObject visaoFPS = default;
+	public GameObject visaoFPS;
 }
